@@ -288,6 +288,7 @@ namespace Counter_Timer_for_PPC
             // frmCounterTimer
             // 
             this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.ClientSize = new System.Drawing.Size(240, 268);
             this.Controls.Add(this.btnFinishedCounting);
             this.Controls.Add(this.cboSeconds);
             this.Controls.Add(this.cboMinutes);
