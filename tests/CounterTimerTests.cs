@@ -13,6 +13,7 @@ namespace Counter_Timer_for_PPC.Tests
 {
     public class CounterTimerTests : IDisposable
     {
+        private static readonly string[] Lists = { "cboDays", "cboHours", "cboMinutes", "cboSeconds" };
         private readonly frmCounterTimer form = new frmCounterTimer();
 
         public CounterTimerTests()
@@ -86,7 +87,7 @@ namespace Counter_Timer_for_PPC.Tests
 
         private void AssertListsEnabled(bool enabled)
         {
-            foreach (string list in new[] { "cboDays", "cboHours", "cboMinutes", "cboSeconds" })
+            foreach (string list in Lists)
                 Assert.Equal(enabled, Get<ComboBox>(list).Enabled);
         }
 
@@ -95,14 +96,15 @@ namespace Counter_Timer_for_PPC.Tests
         {
             Assert.Equal("Counter-Timer", form.Text);
             Assert.Equal("000:00:00:00", Display);
+            foreach (Control control in form.Controls)
+                Assert.True(form.ClientRectangle.Contains(control.Bounds), control.Text + " lies outside the window");
             // Mono's Label draws no line that does not fit whole.
             foreach (string label in new[] { "lblDays", "lblHours", "lblMinutes", "lblSeconds", "label4", "label7", "label8" })
                 Assert.True(Get<Label>(label).Font.Height <= Get<Label>(label).Height, label + " is too low for its font");
-            string[] lists = { "cboDays", "cboHours", "cboMinutes", "cboSeconds" };
             int[] counts = { 366, 24, 60, 60 };
-            for (int i = 0; i < lists.Length; i++)
+            for (int i = 0; i < Lists.Length; i++)
             {
-                ComboBox box = Get<ComboBox>(lists[i]);
+                ComboBox box = Get<ComboBox>(Lists[i]);
                 Assert.Equal(counts[i], box.Items.Count);
                 for (int n = 0; n < counts[i]; n++)
                     Assert.Equal(n, box.Items[n]);
@@ -165,7 +167,6 @@ namespace Counter_Timer_for_PPC.Tests
             WaitFor(() => Display == "000:00:00:00");
             WaitFor(() => !Running);
             Assert.Equal("Start", Get<Button>("btnStartStop").Text);
-            Assert.Equal("000:00:00:00", Display);
             Assert.False(finishedShown);
         }
 
@@ -245,7 +246,7 @@ namespace Counter_Timer_for_PPC.Tests
             SetLists(1, 2, 3, 4);
             Click("btnReset");
             Click("btnClear");
-            foreach (string list in new[] { "cboDays", "cboHours", "cboMinutes", "cboSeconds" })
+            foreach (string list in Lists)
                 Assert.Equal("0", Get<ComboBox>(list).Text);
             Assert.Equal("000:00:00:00", Display);
         }
