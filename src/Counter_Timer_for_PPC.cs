@@ -157,6 +157,7 @@ namespace Counter_Timer_for_PPC
             // 
             // btnPause
             // 
+            this.btnPause.Enabled = false;
             this.btnPause.Location = new System.Drawing.Point(68, 240);
             this.btnPause.Size = new System.Drawing.Size(48, 24);
             this.btnPause.Text = "Pause";

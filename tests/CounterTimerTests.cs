@@ -209,6 +209,11 @@ namespace Counter_Timer_for_PPC.Tests
         [Fact]
         public void PauseHoldsTheCountAndGoGoesOn()
         {
+            // Pause and Go before any Start must not set the count running.
+            Click("btnPause");
+            Click("btnPause");
+            Assert.False(Running);
+
             Click("btnStartStop");
             WaitFor(() => Display == "000:00:00:01");
             Click("btnPause");
