@@ -512,6 +512,7 @@ namespace Counter_Timer_for_PPC
 		{
 			frmAbout f = new frmAbout();
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void frmCounterTimer_Load(object sender, System.EventArgs e)
