@@ -41,6 +41,7 @@ namespace Counter_Timer_for_PPC
 
 		private int totalSeconds = 0;
 		private bool cancelPlayingSound = false;
+		private bool closeWhenSoundEnds = false;
 
 		public frmCounterTimer()
 		{
@@ -429,6 +430,8 @@ namespace Counter_Timer_for_PPC
                 // Runs whether or not the checkbox was ticked, so the dismiss button never stays
                 // up after the alarm ends.
                 btnFinishedCounting.Visible = false;
+                if (this.closeWhenSoundEnds)
+                    this.Close();
             }
         }
 
@@ -542,6 +545,15 @@ namespace Counter_Timer_for_PPC
 		{
 			// Stops ticks from touching controls while the form is closing.
 			this.timer.Enabled = false;
+
+			// A window closed inside the alarm's message loop leaves the alarm sounding and the
+			// program running, so the alarm ends and PlayFinishSound closes the window.
+			if (this.btnFinishedCounting.Visible)
+			{
+				e.Cancel = true;
+				this.cancelPlayingSound = true;
+				this.closeWhenSoundEnds = true;
+			}
 		}
 
         private void btnFinishedCounting_Click(object sender, System.EventArgs e)

@@ -85,6 +85,23 @@ namespace Counter_Timer_for_PPC.Tests
             }
         }
 
+        // Counts down one second with the alarm on. The alarm loop holds the tick, so the action is
+        // posted for that loop to run once Finished Counting shows.
+        private Stopwatch SoundAlarm(MethodInvoker whenShown)
+        {
+            Button finished = Get<Button>("btnFinishedCounting");
+            finished.VisibleChanged += delegate
+            {
+                if (finished.Visible)
+                    form.BeginInvoke(whenShown);
+            };
+            Get<RadioButton>("optCountDown").Checked = true;
+            SetLists(0, 0, 0, 1);
+            Stopwatch watch = Stopwatch.StartNew();
+            Click("btnStartStop");
+            return watch;
+        }
+
         private void AssertListsEnabled(bool enabled)
         {
             foreach (string list in Lists)
@@ -192,16 +209,7 @@ namespace Counter_Timer_for_PPC.Tests
             Button finished = Get<Button>("btnFinishedCounting");
             bool clickedWhileShown = false;
             finished.Click += delegate { clickedWhileShown = finished.Visible; };
-            // The alarm loop holds the tick, so the click is posted for that loop to handle.
-            finished.VisibleChanged += delegate
-            {
-                if (finished.Visible)
-                    form.BeginInvoke(new MethodInvoker(finished.PerformClick));
-            };
-            Get<RadioButton>("optCountDown").Checked = true;
-            SetLists(0, 0, 0, 1);
-            Stopwatch watch = Stopwatch.StartNew();
-            Click("btnStartStop");
+            Stopwatch watch = SoundAlarm(finished.PerformClick);
             WaitFor(() => !Running);
             Assert.True(clickedWhileShown);
             // One play waits 5 seconds unless the click cuts it short.
@@ -266,6 +274,15 @@ namespace Counter_Timer_for_PPC.Tests
             Click("btnStartStop");
             form.Close();
             Assert.False(Running);
+        }
+
+        [Fact]
+        public void ClosingDuringTheAlarmEndsItAndClosesTheWindow()
+        {
+            Stopwatch watch = SoundAlarm(form.Close);
+            WaitFor(() => form.IsDisposed);
+            // Ten plays take 50 seconds unless the close ends them.
+            Assert.True(watch.Elapsed.TotalSeconds < 5);
         }
     }
 }
